@@ -1,0 +1,8 @@
+using SolraDex.TsBus.Sys;
+
+namespace SolraDex.TsBus
+{
+    public class LServiceEnv : Singleton<Env>
+    {
+    }
+}
