@@ -1,7 +1,7 @@
 namespace BelriVel.StatInfo
 {
 	/// <summary>
-	/// These members have no explicit values, so they are numbered 0, 1 and 2 in order. Inserting
+	/// These members have no explicit values, so they are numbered 0 to 3 in order. Inserting
 	/// or reordering members changes their numbers.
 	/// </summary>
 	public enum SenderType
@@ -9,5 +9,6 @@ namespace BelriVel.StatInfo
 		Alyante,
 		Esatto,
 		E,
+		Azienda,
 	}
 }

@@ -185,7 +185,7 @@ namespace BelriVel.StatInfo
             {
                 installation.Products.Product.Stats.Counters.Items.Add(new GenericCounter(1, istanceDTO.CountersOffset + 9101, istanceDTO.EIstanceInfo.ConfiguredFreeFields));
                 installation.Products.Product.Stats.Counters.Items.Add(new GenericCounter(1, istanceDTO.CountersOffset + 9102, istanceDTO.EIstanceInfo.AccountSituationCEE));
-                installation.Products.Product.Stats.Counters.Items.Add(new GenericCounter(1, istanceDTO.CountersOffset + 9103, istanceDTO.EIstanceInfo.VATInvoiceData));
+                installation.Products.Product.Stats.Counters.Items.Add(new GenericCounter(1, istanceDTO.CountersOffset + 9103, istanceDTO.EIstanceInfo.VATFileComunication));
                 installation.Products.Product.Stats.Counters.Items.Add(new GenericCounter(1, istanceDTO.CountersOffset + 9104, istanceDTO.EIstanceInfo.VATSettlement));
             }
             // Usage is assigned only when HasCustomizations returns true; otherwise the product

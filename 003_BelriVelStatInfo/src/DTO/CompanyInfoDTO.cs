@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace BelriVel.StatInfo.DTO {
     /// <summary>
     /// Classe che espone informazioni generali di stato che viene rilevato al database aziendale.
@@ -15,6 +17,7 @@ namespace BelriVel.StatInfo.DTO {
             TransactionCounters = new CompanyTransactionCountersDTO();
             FlagsCounters = new CompanyFlagsDTO();
             ConfigurationCounter = new CompanyConfigurationDTO();
+            Activities = new List<ActivityDTO>();
             // Tax identifiers and the description start as empty strings, not "?". CompanyName and
             // EnabledModules are not set and start as null.
             VatCode = string.Empty;
@@ -61,5 +64,9 @@ namespace BelriVel.StatInfo.DTO {
         /// Contatori relativi ai flag attivi
         /// </summary>
         public CompanyFlagsDTO FlagsCounters { get; set; }
+        /// <summary>
+        /// Esercizi dell'azienda
+        /// </summary>
+        public List<ActivityDTO> Activities { get; set; }
     }
 }
