@@ -26,6 +26,18 @@ namespace Tests
             get { return _app.Urls.First(); }
         }
 
+        /// <summary>
+        /// An address on 127.0.0.1 where nothing listens.
+        /// </summary>
+        public static string ClosedUrl()
+        {
+            using (System.Net.Sockets.TcpListener probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0))
+            {
+                probe.Start();
+                return "http://127.0.0.1:" + ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+            }
+        }
+
         public void Dispose()
         {
             _app.StopAsync().GetAwaiter().GetResult();

@@ -84,14 +84,7 @@ namespace Tests.SolraDex
         [Fact]
         public void VerifySignature_WithNoBusListening_Throws()
         {
-            int closedPort;
-            using (var probe = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0))
-            {
-                probe.Start();
-                closedPort = ((IPEndPoint)probe.LocalEndpoint).Port;
-            }
-
-            Exception e = Record.Exception(() => VerifyThrough("http://127.0.0.1:" + closedPort, new VerifySignatureParameters { ProductName = "ERP" }));
+            Exception e = Record.Exception(() => VerifyThrough(LocalServer.ClosedUrl(), new VerifySignatureParameters { ProductName = "ERP" }));
 
             Assert.NotNull(Assert.IsType<GenericTsBusSenderExc>(e).InnerException);
         }
