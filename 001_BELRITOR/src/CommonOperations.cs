@@ -106,10 +106,11 @@ namespace BELRITOR
         {
             // The value is read as a yyyyMMdd number. Zero, or a number that does not form a valid
             // date, gives DateTime.MinValue, because TryParseExact sets its output to MinValue on
-            // failure.
+            // failure. The two marker values give MinValue plus 1 or 99 days, which
+            // DateTimeToUInt32 turns back into the markers.
             DateTime date = DateTime.MinValue;
             if ((int)value == GenericCounter.ErrorValue || (int)value == GenericCounter.UnmanagedValue)
-                date.AddDays(value * -1);
+                date = date.AddDays((int)value * -1);
             else if (value > 0)
             {
                 int strdate = (int)value;

@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using BelriVel;
+using StatInfo = BelriVel.StatInfo;
 
 namespace BELRITOR
 {

@@ -175,7 +175,7 @@ namespace BELRITOR
             // The server entry is filled only when a SQL version is known. Its machine name is the
             // fixed text "Pervasive", not the real host, and trailing padding is trimmed from the
             // edition.
-            if (!string.IsNullOrEmpty(this.companyManager.InstData.VersioneSQL))
+            if (!string.IsNullOrWhiteSpace(this.companyManager.InstData.VersioneSQL))
             {
                 istanceDTO.Server.ServerMachineName = "Pervasive";
                 istanceDTO.Server.Software.SQLEdition = this.companyManager.InstData.VersioneSQL.TrimEnd();
