@@ -64,12 +64,17 @@ namespace Tests.StatInfo
         }
 
         [Fact]
-        public void Send_WithNoServiceAtTheAddress_ReturnsMinusOneAndUnknownResponse()
+        public void Send_WithNoAddressNoServiceOrAnHttpError_ReturnsMinusOneAndUnknownResponse()
         {
-            int ret = SendTo(LocalServer.ClosedUrl() + "/stat", out BaseResponse response);
+            using LocalServer failing = new LocalServer(request => System.Threading.Tasks.Task.FromResult(Results.StatusCode(500)));
 
-            Assert.Equal(-1, ret);
-            Assert.NotNull(Assert.IsType<UnknownResponse>(response).Exc);
+            foreach (string url in new[] { null, LocalServer.ClosedUrl() + "/stat", failing.Url + "/stat" })
+            {
+                int ret = SendTo(url, out BaseResponse response);
+
+                Assert.Equal(-1, ret);
+                Assert.NotNull(Assert.IsType<UnknownResponse>(response).Exc);
+            }
         }
     }
 }
