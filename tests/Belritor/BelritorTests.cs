@@ -16,15 +16,13 @@ namespace Tests.Belritor
     [Collection(ProcessSettings.Name)]
     public class BelritorTests
     {
-        const string Accepted = "<?xml version=\"1.0\"?><xml><type>statistics</type><data><AL><Transport><Communication><Messages><Message><Body><Results><Result Code=\"0\" Description=\"accepted\" /></Results></Body></Message></Messages></Communication></Transport></AL></data></xml>";
-
         static (int exitCode, string output, XElement data) Run(bool withNativeLibrary, string session)
         {
             XElement data = null;
             using LocalServer service = new LocalServer(async request =>
             {
                 data = XElement.Parse((await request.ReadFormAsync())["data"].ToString().TrimStart('\uFEFF'));
-                return Results.Text(Accepted);
+                return Results.Text(string.Format(StatInfo.ResponseSerializerTests.Statistics, "<Result Code=\"0\" Description=\"accepted\" />"));
             });
             string bin = AppContext.BaseDirectory;
             File.WriteAllText(Path.Combine(bin, "BELRITOR.dll.config"), "<configuration><appSettings><add key=\"DMOn\" value=\"false\" /><add key=\"StatServiceUrl\" value=\"" + service.Url + "/stat\" /></appSettings></configuration>");

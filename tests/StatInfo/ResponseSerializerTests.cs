@@ -5,7 +5,10 @@ namespace Tests.StatInfo
 {
     public class ResponseSerializerTests
     {
-        const string Statistics = "HTTP/1.1 noise<?xml version=\"1.0\"?><xml><type>statistics</type><data><AL ProjectId=\"2\"><Transport><Communication cId=\"c1\"><Messages><Message Id=\"1\"><Body><Results>{0}</Results></Body></Message></Messages></Communication></Transport></AL></data></xml>";
+        /// <summary>
+        /// A statistics reply, with the Result elements in place of {0}; the service tests answer with it too.
+        /// </summary>
+        internal const string Statistics = "HTTP/1.1 noise<?xml version=\"1.0\"?><xml><type>statistics</type><data><AL ProjectId=\"2\"><Transport><Communication cId=\"c1\"><Messages><Message Id=\"1\"><Body><Results>{0}</Results></Body></Message></Messages></Communication></Transport></AL></data></xml>";
 
         [Fact]
         public void StatisticsReply_IsCorrectMessageResponse_SuccessOnlyWithCodeZero()

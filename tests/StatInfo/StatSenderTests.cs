@@ -39,7 +39,7 @@ namespace Tests.StatInfo
                 IFormCollection form = await request.ReadFormAsync();
                 info = XElement.Parse(form["info"].ToString().TrimStart('\uFEFF'));
                 data = XElement.Parse(form["data"].ToString().TrimStart('\uFEFF'));
-                return Results.Text("<?xml version=\"1.0\"?><xml><type>statistics</type><data><AL><Transport><Communication><Messages><Message><Body><Results><Result Code=\"0\" Description=\"ok\" /></Results></Body></Message></Messages></Communication></Transport></AL></data></xml>");
+                return Results.Text(string.Format(ResponseSerializerTests.Statistics, "<Result Code=\"0\" Description=\"ok\" />"));
             });
 
             int ret = SendTo(service.Url + "/stat", out BaseResponse response);
