@@ -563,10 +563,11 @@ namespace BELRITOR
 
 			#region Ottiene i dati dei computer
 
+			IntPtr _struct = IntPtr.Zero;
 			try
 			{
 				// Ottiene un puntatore ad una struttura
-				IntPtr _struct = this.StructToPtr();
+				_struct = this.StructToPtr();
 
 				// The native call receives a block already filled with the cleared values. On
 				// failure the block is not copied back, and instData keeps those cleared values.
@@ -578,11 +579,6 @@ namespace BELRITOR
 					// released, because it reads from unmanaged memory.
 					this.PtrToStruct(_struct);
 				}
-
-				// The block is local to this call, so it is freed here once its contents have been
-				// copied, unlike RegiData, which keeps its block for the whole lifetime of the
-				// object.
-				Marshal.FreeHGlobal(_struct);			
 			}
 			catch (Exception err)
 			{
@@ -591,6 +587,13 @@ namespace BELRITOR
 				// A failed native read is logged and treated like a zero result. Collection of the
 				// workstation data below still goes ahead.
 				result = 0;
+			}
+			finally
+			{
+				// The block is local to this call, so it is freed here once its contents have been
+				// copied, or the native read has thrown, unlike RegiData, which keeps its block for
+				// the whole lifetime of the object.
+				Marshal.FreeHGlobal(_struct);
 			}
 
 			// System information is gathered only when the LU library passes the signature check,

@@ -98,7 +98,7 @@ namespace BELRITOR
             // 2000s. Characters after the tenth are ignored. Digits that form an impossible date,
             // such as month 13, make the DateTime constructor throw instead of falling back. A
             // null stamp throws at the Length check.
-            if (this.companyManager.InstData.AccettazioneInformativa.Length >= 10 && this.companyManager.InstData.AccettazioneInformativa.All(char.IsDigit))
+            if (this.companyManager.InstData.AccettazioneInformativa.Length >= 10 && this.companyManager.InstData.AccettazioneInformativa.Take(10).All(char.IsDigit))
             {
                 int anno = System.Convert.ToInt32("20" + this.companyManager.InstData.AccettazioneInformativa.Substring(0, 2));
                 int mese = System.Convert.ToInt32(this.companyManager.InstData.AccettazioneInformativa.Substring(2, 2));

@@ -232,7 +232,7 @@ namespace SolraDex.TsBus
                         var sInterfaceEndpoint = HttpHelper.CreateHttpEndpoint("http://stage.bus.example/TsInterface.svc");
                         var httpb = HttpHelper.CreateHttpBinding();
 
-                        Contract.OnStageTssBusRef.TsInterfaceClient tsbusClient = new Contract.OnStageTssBusRef.TsInterfaceClient(httpb, sInterfaceEndpoint);
+                        using Contract.OnStageTssBusRef.TsInterfaceClient tsbusClient = new Contract.OnStageTssBusRef.TsInterfaceClient(httpb, sInterfaceEndpoint);
                         xmlOutcome = tsbusClient.SendMessage(msgHeadCrypt, msgBodyCrypt, md5);
                         break;
                     }
@@ -242,7 +242,7 @@ namespace SolraDex.TsBus
                         var sInterfaceEndpoint = HttpHelper.CreateHttpEndpoint("http://bus.example/TsInterface.svc");
                         var httpb = HttpHelper.CreateHttpBinding();
 
-                        Contract.ProductionTssBusRef.TsInterfaceClient tsbusClient = new Contract.ProductionTssBusRef.TsInterfaceClient(httpb,
+                        using Contract.ProductionTssBusRef.TsInterfaceClient tsbusClient = new Contract.ProductionTssBusRef.TsInterfaceClient(httpb,
                             sInterfaceEndpoint);
                         xmlOutcome = tsbusClient.SendMessage(msgHeadCrypt, msgBodyCrypt, md5);
                         break;

@@ -24,7 +24,7 @@ namespace BelriVel.StatInfo.Log
              if (IsDebugModeOn)
              {
                  string directoryNameToCreate = Path.GetDirectoryName(Path.Combine(fileName));
-                 if (!Directory.Exists(directoryNameToCreate)) Directory.CreateDirectory(directoryNameToCreate);
+                 if (!string.IsNullOrEmpty(directoryNameToCreate) && !Directory.Exists(directoryNameToCreate)) Directory.CreateDirectory(directoryNameToCreate);
              }
         }
 
@@ -49,7 +49,7 @@ namespace BelriVel.StatInfo.Log
 
         string TimeStamp()
         {
-            return DateTime.Now.ToString("yyyy/MM/dd/hh:mm:ss");
+            return DateTime.Now.ToString("yyyy/MM/dd/HH:mm:ss");
         }
 
         /// <summary>
