@@ -174,19 +174,20 @@ namespace BelriVel.StatInfo
             // Set after the loop from the number of items actually added, so an empty company list
             // yields a count of 0.
             installation.Products.Product.Stats.Counters.Companies.Count = installation.Products.Product.Stats.Counters.Companies.Items.Count;
-            // Instance-level counter ids are the literal number plus CountersOffset, for example
-            // offset 100000 gives 109001; the value here equals the company count set just above.
-            installation.Products.Product.Stats.Counters.Items.Add(new GenericCounter(1, istanceDTO.CountersOffset + 9001, companiesCountersDTO.Count));
-            installation.Products.Product.Stats.Counters.Items.Add(new GenericCounter(1, istanceDTO.CountersOffset + 9002, istanceDTO.NumeroUtenti));
-            installation.Products.Product.Stats.Counters.Items.Add(new GenericCounter(1, istanceDTO.CountersOffset + 9003, istanceDTO.Personalizzazioni));
+            // Instance-level counter ids are the IstanceCounterId value plus CountersOffset, for
+            // example offset 100000 gives 109001; the value here equals the company count set just
+            // above.
+            installation.Products.Product.Stats.Counters.Items.Add(new GenericCounter(1, istanceDTO.CountersOffset + (int)IstanceCounterId.NumeroAziende, companiesCountersDTO.Count));
+            installation.Products.Product.Stats.Counters.Items.Add(new GenericCounter(1, istanceDTO.CountersOffset + (int)IstanceCounterId.NumeroUtenti, istanceDTO.NumeroUtenti));
+            installation.Products.Product.Stats.Counters.Items.Add(new GenericCounter(1, istanceDTO.CountersOffset + (int)IstanceCounterId.Personalizzazioni, istanceDTO.Personalizzazioni));
             // When EIstanceInfo is null the four counters 9101 to 9104 are left out entirely, not
             // sent as zero.
             if (istanceDTO.EIstanceInfo != null)
             {
-                installation.Products.Product.Stats.Counters.Items.Add(new GenericCounter(1, istanceDTO.CountersOffset + 9101, istanceDTO.EIstanceInfo.ConfiguredFreeFields));
-                installation.Products.Product.Stats.Counters.Items.Add(new GenericCounter(1, istanceDTO.CountersOffset + 9102, istanceDTO.EIstanceInfo.AccountSituationCEE));
-                installation.Products.Product.Stats.Counters.Items.Add(new GenericCounter(1, istanceDTO.CountersOffset + 9103, istanceDTO.EIstanceInfo.VATFileComunication));
-                installation.Products.Product.Stats.Counters.Items.Add(new GenericCounter(1, istanceDTO.CountersOffset + 9104, istanceDTO.EIstanceInfo.VATSettlement));
+                installation.Products.Product.Stats.Counters.Items.Add(new GenericCounter(1, istanceDTO.CountersOffset + (int)EIstanceCounterId.ConfiguredFreeFields, istanceDTO.EIstanceInfo.ConfiguredFreeFields));
+                installation.Products.Product.Stats.Counters.Items.Add(new GenericCounter(1, istanceDTO.CountersOffset + (int)EIstanceCounterId.AccountSituationCEE, istanceDTO.EIstanceInfo.AccountSituationCEE));
+                installation.Products.Product.Stats.Counters.Items.Add(new GenericCounter(1, istanceDTO.CountersOffset + (int)EIstanceCounterId.VATFileComunication, istanceDTO.EIstanceInfo.VATFileComunication));
+                installation.Products.Product.Stats.Counters.Items.Add(new GenericCounter(1, istanceDTO.CountersOffset + (int)EIstanceCounterId.VATSettlement, istanceDTO.EIstanceInfo.VATSettlement));
             }
             // Usage is assigned only when HasCustomizations returns true; otherwise the product
             // keeps whatever Usage value it was created with.
@@ -452,18 +453,18 @@ namespace BelriVel.StatInfo
             {
                 return;
             }
-            // Uses SetCounter with literal ids 2001 to 2010 instead of CounterId members, so each
-            // new field here needs its own number that no other counter in the company uses.
-            _counterSetter.SetCounter(ci, 2001, eCompanyCounters.CaseSensitiveParts);
-            _counterSetter.SetCounter(ci, 2002, eCompanyCounters.PartConfigurations);
-            _counterSetter.SetCounter(ci, 2003, eCompanyCounters.EmailAdressees);
-            _counterSetter.SetCounter(ci, 2004, eCompanyCounters.CustomerSupplierSubAccounts);
-            _counterSetter.SetCounter(ci, 2005, eCompanyCounters.Accountings);
-            _counterSetter.SetCounter(ci, 2006, eCompanyCounters.AdvancePayments);
-            _counterSetter.SetCounter(ci, 2007, eCompanyCounters.ItemsOnGenericAccounts);
-            _counterSetter.SetCounter(ci, 2008, eCompanyCounters.WhareHouseDocsWithStateFlow);
-            _counterSetter.SetCounter(ci, 2009, eCompanyCounters.OrdersWithStateFlow);
-            _counterSetter.SetCounter(ci, 2010, eCompanyCounters.ActiveOutwork);
+            // Uses SetCounter with the ECompanyCounterId ids 2001 to 2010 instead of CounterId
+            // members, so each new field here needs an id that no other counter in the company uses.
+            _counterSetter.SetCounter(ci, (int)ECompanyCounterId.CaseSensitiveParts, eCompanyCounters.CaseSensitiveParts);
+            _counterSetter.SetCounter(ci, (int)ECompanyCounterId.PartConfigurations, eCompanyCounters.PartConfigurations);
+            _counterSetter.SetCounter(ci, (int)ECompanyCounterId.EmailAdressees, eCompanyCounters.EmailAdressees);
+            _counterSetter.SetCounter(ci, (int)ECompanyCounterId.CustomerSupplierSubAccounts, eCompanyCounters.CustomerSupplierSubAccounts);
+            _counterSetter.SetCounter(ci, (int)ECompanyCounterId.Accountings, eCompanyCounters.Accountings);
+            _counterSetter.SetCounter(ci, (int)ECompanyCounterId.AdvancePayments, eCompanyCounters.AdvancePayments);
+            _counterSetter.SetCounter(ci, (int)ECompanyCounterId.ItemsOnGenericAccounts, eCompanyCounters.ItemsOnGenericAccounts);
+            _counterSetter.SetCounter(ci, (int)ECompanyCounterId.WhareHouseDocsWithStateFlow, eCompanyCounters.WhareHouseDocsWithStateFlow);
+            _counterSetter.SetCounter(ci, (int)ECompanyCounterId.OrdersWithStateFlow, eCompanyCounters.OrdersWithStateFlow);
+            _counterSetter.SetCounter(ci, (int)ECompanyCounterId.ActiveOutwork, eCompanyCounters.ActiveOutwork);
         }
         /// <summary>
         /// Adds the database server first when present, then every client, then every application
