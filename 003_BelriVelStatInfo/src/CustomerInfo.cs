@@ -20,10 +20,9 @@ namespace BelriVel.StatInfo
             // Copied from the creation value, so a freshly built record always has matching
             // creation and update dates.
             DataAggiornamento = DataCreazione;
-            // '?' is the same text as StatisticalErpData.StatEmptyValue, the marker for an unset
-            // string, written here as a literal rather than through the constant.
-            PIvaRivenditore = "?";
-            ChiaveAttivazione = "?";
+            // StatisticalErpData.StatEmptyValue ('?') is the marker for an unset string.
+            PIvaRivenditore = StatisticalErpData.StatEmptyValue;
+            ChiaveAttivazione = StatisticalErpData.StatEmptyValue;
         }
 
         #region Proprietà

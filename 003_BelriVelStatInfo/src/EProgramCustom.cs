@@ -18,9 +18,9 @@ namespace BelriVel.StatInfo
         /// </summary>
         public EProgramCustom()
         {
-            ReportName = "?";
-            ReportType = "?";
-            UserParams = "?";
+            ReportName = StatisticalErpData.StatEmptyValue;
+            ReportType = StatisticalErpData.StatEmptyValue;
+            UserParams = StatisticalErpData.StatEmptyValue;
         }
 
         /// <summary>
