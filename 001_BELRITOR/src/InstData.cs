@@ -106,7 +106,7 @@ namespace BELRITOR
 		public InstData()
 		{
 			ClearStructData();
-			Initizalize();
+			Initialize();
 		}
 
 		/// <summary>
@@ -534,7 +534,7 @@ namespace BELRITOR
 		/// Metodo che lancia la ricerca di tutti i dati
 		/// </summary>
 		/// <returns>esito della lettura dei dati dell'installazione</returns>
-		private Int16 Initizalize()
+		private Int16 Initialize()
 		{
 			// A zero result means the native data was not loaded. A read that throws also leaves
 			// zero.

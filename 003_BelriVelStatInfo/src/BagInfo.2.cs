@@ -10,10 +10,10 @@ namespace BelriVel.StatInfo
     [XmlRoot("info")]
     public class BagInfo {
 
-        public BagInfo(string uiid)
+        public BagInfo(string uuid)
             : this()
         {
-            Uuid = uiid;
+            Uuid = uuid;
         }
 
         public BagInfo() {

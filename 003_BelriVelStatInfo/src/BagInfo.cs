@@ -18,10 +18,10 @@ namespace BelriVel.StatInfo
         /// Sets the uuid element. Every other field comes from the chained parameterless
         /// constructor.
         /// </summary>
-        public BagInfo(string uiid)
+        public BagInfo(string uuid)
             : this()
         {
-            Uuid = uiid;
+            Uuid = uuid;
         }
 
         public BagInfo()

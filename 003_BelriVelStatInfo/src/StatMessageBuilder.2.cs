@@ -8,7 +8,7 @@ namespace BelriVel.StatInfo
 {
     public class StatMessageBuilder
     {
-        protected string _comunicationId;
+        protected string _communicationId;
         protected string _currentDate;
 
         protected CompanyCounterSetter _counterSetter;
@@ -21,7 +21,7 @@ namespace BelriVel.StatInfo
             _currentDate = DateTime.Now.ToString("yyyyMMdd");
             // A single communication id is generated per builder. Every message built by this
             // instance carries the same CId.
-            _comunicationId = Guid.NewGuid().ToString();
+            _communicationId = Guid.NewGuid().ToString();
         }
 
         public StatisticMessage CreateStatMessage(IstanceDTO istanceDTO, CustomizationDTO customizations, List<CompanyInfoDTO> companiesCountersDTO)
@@ -38,7 +38,7 @@ namespace BelriVel.StatInfo
                     {
                         Communication =
                         {
-                            CId = _comunicationId, 
+                            CId = _communicationId, 
                             Messages = { CreateMessage(istanceDTO, customizations, companiesCountersDTO) }
                         }
                     }

@@ -26,7 +26,7 @@ namespace BelriVel.StatInfo
         /// A new GUID string per builder, so every message built by the same instance carries the
         /// same communication id.
         /// </summary>
-        protected String _comunicationId;
+        protected String _communicationId;
         /// <summary>
         /// The construction-time date in yyyyMMdd form, reused for the activation, creation and
         /// update dates of each message.
@@ -44,7 +44,7 @@ namespace BelriVel.StatInfo
         public StatMessageBuilder()
         {
             _currentDate = DateTime.Now.ToString("yyyyMMdd");
-            _comunicationId = Guid.NewGuid().ToString();
+            _communicationId = Guid.NewGuid().ToString();
         }
         /// <summary>
         /// Builds the whole tree in one call and returns it; istanceDTO, customizations and
@@ -64,7 +64,7 @@ namespace BelriVel.StatInfo
                 { 
                     Transport =
                     { 
-                        Communication = { CId = _comunicationId, Messages = { CreateMessage(istanceDTO, customizations, companiesCountersDTO) } }
+                        Communication = { CId = _communicationId, Messages = { CreateMessage(istanceDTO, customizations, companiesCountersDTO) } }
                     }
                 }
             };
