@@ -352,26 +352,26 @@ namespace BELRITOR
         {
             // This builds the string from the whole fixed-width array, so any padding the helper
             // added stays in the result and is not trimmed.
-            get { String _value = new String(this.custData.codazi); return _value; }
+            get { return new String(this.custData.codazi); }
         }
 
         public String RagSoc
         {
-            get { String _value = new String(this.custData.ragsoc); return _value; }
+            get { return new String(this.custData.ragsoc); }
         }
 
         public String PartitaIVA
         {
-            get { String _value = new String(this.custData.pariva); return _value; }
+            get { return new String(this.custData.pariva); }
         }
 
         public String CodiceFiscale
         {
-            get { String _value = new String(this.custData.codfis); return _value; }
+            get { return new String(this.custData.codfis); }
         }
 
         public String Release {
-            get { String _value = new String(this.custData.release); return _value; }		
+            get { return new String(this.custData.release); }		
         }
 
         /// <summary>
@@ -380,7 +380,7 @@ namespace BELRITOR
         /// </summary>
         public String ModuliAzienda
         {
-            get { String _value = new String(this.custData.modAZIENDA); return _value; }
+            get { return new String(this.custData.modAZIENDA); }
         }
 
         public long DataUltStampaRegIVAVen

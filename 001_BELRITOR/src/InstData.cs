@@ -220,8 +220,7 @@ namespace BELRITOR
 				// The fixed-length array is converted in full, so any padding or trailing
 				// characters written by the native side are kept. Only the four acceptance
 				// properties below trim their result.
-				string actKeyData = new string(instData.actkey);
-				return actKeyData;
+				return new string(instData.actkey);
 			}
 		}
 
@@ -232,10 +231,9 @@ namespace BELRITOR
 		{
 			get
 			{
-				string codiceProdotto = new string(instData.codiceProdotto);
 				// The stored code has 6 characters. The returned string is always longer by the
 				// 3-character prefix, so an array of 6 characters gives a string of 9.
-				return "ESA" + codiceProdotto;
+				return "ESA" + new string(instData.codiceProdotto);
 			}
 		}
 
@@ -246,8 +244,7 @@ namespace BELRITOR
 		{
 			get
 			{
-				string matricolaProdotto = new string(instData.matricolaProdotto);
-				return matricolaProdotto;
+				return new string(instData.matricolaProdotto);
 			}
 		}
 
@@ -258,8 +255,7 @@ namespace BELRITOR
 		{
 			get
 			{
-				string prodotto = new string(instData.prodotto);
-				return prodotto;
+				return new string(instData.prodotto);
 			}
 		}
 		
@@ -270,8 +266,7 @@ namespace BELRITOR
 		{
 			get
 			{
-				string release = new string(instData.release);
-				return release;
+				return new string(instData.release);
 			}
 		}
 		
@@ -282,8 +277,7 @@ namespace BELRITOR
 		{
 			get
 			{
-				string parivaActkey = new string(instData.parivaActkey);
-				return parivaActkey;
+				return new string(instData.parivaActkey);
 			}
 		}
 
@@ -294,8 +288,7 @@ namespace BELRITOR
 		{
 			get
 			{
-				string versioneSQL = new string(instData.versioneSQL);
-				return versioneSQL;
+				return new string(instData.versioneSQL);
 			}
 		}
 
@@ -306,8 +299,7 @@ namespace BELRITOR
 		{
 			get
 			{
-				string versioneTerminal = new string(instData.versioneTerminal);
-				return versioneTerminal;
+				return new string(instData.versioneTerminal);
 			}
 		}
 		
@@ -318,8 +310,7 @@ namespace BELRITOR
 		{
 			get
 			{
-				string databaseComune = new string(instData.databaseComune);
-				return databaseComune;
+				return new string(instData.databaseComune);
 			}
 		}
 
@@ -355,10 +346,9 @@ namespace BELRITOR
 		{ 
 			get 
 			{
-				string accettazioneInformativa = new string(instData.accettazioneInformativa);
 				// TrimEnd with an empty array removes trailing white space, so padding after the
 				// value is dropped.
-				return accettazioneInformativa.TrimEnd(new char[] { }); 
+				return new string(instData.accettazioneInformativa).TrimEnd(new char[] { }); 
 			} 
 		}
 
@@ -369,8 +359,7 @@ namespace BELRITOR
 		{ 
 			get 
 			{
-				string utenteWindowsAccettazione = new string(instData.utenteWindowsAccettazione);
-				return utenteWindowsAccettazione.TrimEnd(new char[] { }); 
+				return new string(instData.utenteWindowsAccettazione).TrimEnd(new char[] { }); 
 			} 
 		}
 
@@ -381,8 +370,7 @@ namespace BELRITOR
 		{ 
 			get 
 			{
-				string computerAccettazione = new string(instData.computerAccettazione);
-				return computerAccettazione.TrimEnd(new char[] { }); 
+				return new string(instData.computerAccettazione).TrimEnd(new char[] { }); 
 			} 
 		}
 
@@ -393,8 +381,7 @@ namespace BELRITOR
 		{ 
 			get
 			{
-				string utenteEsattoAccettazione = new string(instData.utenteEsattoAccettazione);
-				return utenteEsattoAccettazione.TrimEnd(new char[] { }); 
+				return new string(instData.utenteEsattoAccettazione).TrimEnd(new char[] { }); 
 			} 
 		}
 

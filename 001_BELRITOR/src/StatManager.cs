@@ -68,9 +68,7 @@ namespace BELRITOR
             BelriVel.StatInfo.StatMessageBuilder statBuilder = new BelriVel.StatInfo.StatMessageBuilder();
 
             //Creazione oggetto del messaggio
-            BelriVel.StatInfo.StatisticMessage message = statBuilder.CreateStatMessage(this.GetIstanceInfo(offset), this.GetCustomizations(), this.GetCounters());
-
-            return message;
+            return statBuilder.CreateStatMessage(this.GetIstanceInfo(offset), this.GetCustomizations(), this.GetCounters());
         }
 
         /// <summary>
@@ -189,8 +187,7 @@ namespace BELRITOR
         /// </summary>
         private CustomizationDTO GetCustomizations()
         {
-            CustomizationDTO customizationDTO = new CustomizationDTO();
-            return customizationDTO;
+            return new CustomizationDTO();
         }
 
         /// <summary>

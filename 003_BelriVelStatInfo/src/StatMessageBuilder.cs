@@ -58,7 +58,7 @@ namespace BelriVel.StatInfo
             // The nested initializers without new set members of objects that StatisticMessage
             // already creates, and Messages = { ... } calls Add on the existing collection; if any
             // of those sub-objects were null this would throw rather than create it.
-            StatisticMessage newStatMessage = new StatisticMessage
+            return new StatisticMessage
             {
                 StatContent = 
                 { 
@@ -68,7 +68,6 @@ namespace BelriVel.StatInfo
                     }
                 }
             };
-            return newStatMessage;
         }
         #region Private Methods
         #region CreateMessage
@@ -495,7 +494,7 @@ namespace BelriVel.StatInfo
         {
             // The nested Hardware and Software initializers fill objects that ClientInfo already
             // creates; server.Hardware and server.Software must be non-null.
-            ClientInfo clientInfo = new ClientInfo
+            return new ClientInfo
             {
                 Type = ClientInfo.ClientType.DBServer,
                 Name = server.ServerMachineName,
@@ -512,7 +511,6 @@ namespace BelriVel.StatInfo
                     SQLEdition = server.Software.SQLEdition
                 }
             };
-            return clientInfo;
         }
         /// <summary>
         /// Maps a client machine to a ClientInfo of type Client with full processor, display and
@@ -520,7 +518,7 @@ namespace BelriVel.StatInfo
         /// </summary>
         private static ClientInfo CreateClientInfoFromClientDTO(ClientDTO client)
         {
-            ClientInfo clientInfo = new ClientInfo
+            return new ClientInfo
             {
                 Type = ClientInfo.ClientType.Client,
                 Name = client.MachineName,
@@ -541,7 +539,6 @@ namespace BelriVel.StatInfo
                     OfficeVersion = client.Software.OfficeVersion
                 }
             };
-            return clientInfo;
         }
         /// <summary>
         /// Same mapping as for clients, field by field, except that the type is AppServer; a change
@@ -549,7 +546,7 @@ namespace BelriVel.StatInfo
         /// </summary>
         private static ClientInfo CreateClientInfoFromApplicationServerDTO(ApplicationServerDTO appServer)
         {
-            ClientInfo clientInfo = new ClientInfo
+            return new ClientInfo
             {
                 Type = ClientInfo.ClientType.AppServer,
                 Name = appServer.MachineName,
@@ -570,7 +567,6 @@ namespace BelriVel.StatInfo
                     OfficeVersion = appServer.Software.OfficeVersion
                 }
             };
-            return clientInfo;
         }
         #endregion
         #endregion

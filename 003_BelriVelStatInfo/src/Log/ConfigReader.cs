@@ -12,8 +12,7 @@ namespace BelriVel.StatInfo.Log
         public static string ReadPar(string name)
         {
             // Null when the key is not present in appSettings.
-            string key = ConfigurationManager.AppSettings[name];
-            return key;
+            return ConfigurationManager.AppSettings[name];
         }
 
         /// <summary>

@@ -79,9 +79,7 @@ namespace BelriVel.StatInfo.Response
                     xmlToParse = item.InnerXml;
             }
 
-                CorrectMessageResponse resp = Serializer<CorrectMessageResponse>.Deserialize(xmlToParse);
-            
-            return resp;
+            return Serializer<CorrectMessageResponse>.Deserialize(xmlToParse);
         }
 
         /// <summary>
